@@ -102,5 +102,6 @@ class CAAdColony : AdNetwork {
 		Debug.Log("AdColony.Ads.OnExpiring called");
 		Ad = null;
 		isAdAvailable = false;
+		RequestAd();
 	}
 }

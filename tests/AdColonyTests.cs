@@ -40,19 +40,19 @@ public class AdColonyTests : EngineTest {
 	}
 
 	[Fact]
-	public void AFailedRequestOrAnExpiringAdLeavesNothingToShow() {
+	public void AFailedRequestLeavesNothingToShowAndAnExpiredAdIsReplaced() {
 		CAAdColony adColony = Load(Zone);
 		Ads.RequestInterstitialAd("", new AdOptions());
 		Assert.False(adColony.showAd(0) || adColony.IsAdAvailable(0));
 		Assert.Equal(1, Told("onAdRequestFailed"));
 
-		Ads.RequestInterstitialAd(Zone, new AdOptions());
 		adColony.OnExpiring(null);
-		Assert.False(adColony.showAd(0) || adColony.IsAdAvailable(0));
+		Assert.Equal(2, Told("onAdRequested"));
+		Assert.True(adColony.showAd(0));
 
 		adColony.AdAvailabilityChangeDelegate(true, Zone);
 		adColony.AdAvailabilityChangeDelegate(false, Zone);
-		Assert.Equal(3, Told("onAdRequested"));
+		Assert.Equal(5, Told("onAdRequested"));
 		Assert.Equal(2, Told("onAdRequestFailed"));
 	}
 }
